@@ -1,0 +1,38 @@
+using CommonServiceLocator;
+using GalaSoft.MvvmLight.Ioc;
+
+namespace SyteMex.ViewModel
+{
+    /// <summary>
+    /// This class contains static references to all the view models in the
+    /// application and provides an entry point for the bindings.
+    /// </summary>
+    public class ViewModelLocator
+    {
+        /// <summary>
+        /// Initializes a new instance of the ViewModelLocator class.
+        /// </summary>
+        public ViewModelLocator()
+        {
+            // Must run before Main is read, because ServiceLocator.Current resolves through
+            // SimpleIoc.Default.
+            ServiceLocator.SetLocatorProvider(() => SimpleIoc.Default);
+
+            // SimpleIoc hands out one shared MainViewModel, so every binding to Main sees the same
+            // instance.
+            SimpleIoc.Default.Register<MainViewModel>();
+        }
+
+        /// <summary>
+        /// Gets the Main property.
+        /// </summary>
+        public MainViewModel Main => ServiceLocator.Current.GetInstance<MainViewModel>();
+
+        /// <summary>
+        /// Cleans up all the resources.
+        /// </summary>
+        public static void Cleanup()
+        {
+        }
+    }
+}
