@@ -92,6 +92,8 @@ public partial class App : Application
         try
         {
             e.Handled = true;
+            GlobalParas.Log.Error("UI线程发生错误：" + e.Exception);
+            MessageBox.Show("UI线程发生错误：" + e.Exception.Message);
         }
         catch (Exception ex)
         {
@@ -178,13 +180,13 @@ public partial class App : Application
 
     private string GetNeedLoadResName()
     {
-        string _userSpace = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Calrebex\TYDEBUG\DebugHelper.xml";
+        string _userSpace = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Tuya\DRALATRA\DebugHelper.xml";
         // Returns null when the settings file is missing or cannot be read; English selects
         // en-us.xaml, and any other language selects zh-cn.xaml.
         if (!System.IO.File.Exists(_userSpace)) return null;
         var config = Function.ReadConfig<ConfigDataModel>(_userSpace);
         if (config == null) return null;
-        return config.Language == Calrebex.Debugging.Common.Enum.LanguageType.EN ? "en-us.xaml" : "zh-cn.xaml";
+        return config.Language == Calrebex.Debugging.Common.Enum.LanguageType.En_us ? "en-us.xaml" : "zh-cn.xaml";
     }
 
     #endregion

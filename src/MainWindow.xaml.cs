@@ -7,17 +7,13 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Interop;
 using Calrebex.Debugging.BLE;
-using Calrebex.Debugging.Cat;
 using Calrebex.Debugging.Common;
 using Calrebex.Debugging.Common.Enum;
 using Calrebex.Debugging.Common.Model;
 using Calrebex.Debugging.Common.View.Windows;
 using Calrebex.Debugging.Gateway;
-using Calrebex.Debugging.Gateway.Util;
 using Calrebex.Debugging.NB;
 using Calrebex.Debugging.SftUpdate;
-using Calrebex.Debugging.TySMesh;
-using Calrebex.Debugging.Utils;
 using Calrebex.Debugging.WiFi;
 using Calrebex.Debugging.ZigBee;
 
@@ -116,7 +112,7 @@ namespace SyteMex
                 _version = _version.Substring(0, _version.LastIndexOf("."));
                 // Here the language comes from the loaded configuration rather than the settings
                 // file read at startup.
-                string lg = GlobalParas.CurrentConf.Language == LanguageType.EN ? "en-us.xaml" : "zh-cn.xaml";
+                string lg = GlobalParas.CurrentConf.Language == LanguageType.En_us ? "en-us.xaml" : "zh-cn.xaml";
                 SftUpdateWin win = new SftUpdateWin(_version, appId, configUrl, 0, lg);
                 var win1 = win.ShowDialog();
                 if (win1 == true)
