@@ -432,16 +432,24 @@ namespace SyteMex.ViewModel
 
                 return;
             }
-            foreach (var item in files)
+            try
             {
-                // Overwrites files with the same name in the chosen folder.
-                File.Copy(item.FullName, Path.Combine(selectPath, item.Name), true);
-            }
-            Messenger.Default.Send(SingletonInfo.GetInstance().globalresdic["Msg_LogSuccess"].ToString(), GlobalMessageCmd.SendCommonMessageShow);
+                foreach (var item in files)
+                {
+                    // Overwrites files with the same name in the chosen folder.
+                    File.Copy(item.FullName, Path.Combine(selectPath, item.Name), true);
+                }
+                Messenger.Default.Send(SingletonInfo.GetInstance().globalresdic["Msg_LogSuccess"].ToString(), GlobalMessageCmd.SendCommonMessageShow);
 
-            // Opens the copy of the last file in GetFiles order. files is known to be non-empty
-            // here.
-            System.Diagnostics.Process.Start(Path.Combine(selectPath, files[files.Length - 1].Name));
+                // Opens the copy of the last file in GetFiles order. files is known to be non-empty
+                // here.
+                System.Diagnostics.Process.Start(Path.Combine(selectPath, files[files.Length - 1].Name));
+            }
+            catch (Exception ex)
+            {
+                Messenger.Default.Send(ex.Message, GlobalMessageCmd.SendCommonMessageShow);
+                GlobalParas.Log.Error("导出日志失败：" + ex?.ToString());
+            }
         }
         /// <summary>
         /// 跳转到联动工单
