@@ -52,7 +52,7 @@ namespace SyteMex
             // The window handle exists only once the window is loaded; if there is no HwndSource,
             // no device hook is added.
             HwndSource hWndSource = PresentationSource.FromVisual(this) as HwndSource;
-            hWndSource?.AddHook(DeveiceChanged);
+            hWndSource?.AddHook(DeviceChanged);
 
             Register();
         }
@@ -128,7 +128,7 @@ namespace SyteMex
         /// <summary>
         /// 设备插入移除监听
         /// </summary>
-        private IntPtr DeveiceChanged(System.IntPtr hwnd, int msg, System.IntPtr wParam, System.IntPtr lParam, ref bool handled)
+        private IntPtr DeviceChanged(System.IntPtr hwnd, int msg, System.IntPtr wParam, System.IntPtr lParam, ref bool handled)
         {
             if (msg == WM_DEVICECHANGE)
             {

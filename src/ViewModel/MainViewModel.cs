@@ -155,7 +155,7 @@ namespace SyteMex.ViewModel
             }
             resdic.Source = new Uri("pack://application:,,,/Calrebex.Styles;component/" + lan, UriKind.Absolute);
 
-            // The language dictionary is appended last. LanguageCn and LangeuageEn remove
+            // The language dictionary is appended last. LanguageCn and LanguageEn remove
             // MergedDictionaries.Last(), which relies on it still being the final entry.
             Application.Current.Resources.MergedDictionaries.Add(resdic);
             SingletonInfo.GetInstance().globalresdic = resdic;
@@ -193,7 +193,7 @@ namespace SyteMex.ViewModel
         /// <summary>
         /// 切换英文主题
         /// </summary>
-        private void LangeuageEn()
+        private void LanguageEn()
         {
             // Returns early if English is already active, so the loaded dictionary is not removed
             // and added again.
@@ -546,7 +546,7 @@ namespace SyteMex.ViewModel
         {
             get
             {
-                return languageUsCommand ?? new RelayCommand(LangeuageEn);
+                return languageUsCommand ?? new RelayCommand(LanguageEn);
             }
             set
             {
