@@ -163,12 +163,11 @@ public partial class App : Application
         {
             string appId = System.Configuration.ConfigurationManager.AppSettings["sftIdentity"].ToString();
             string configUrl = System.Configuration.ConfigurationManager.AppSettings["loginUrl"].ToString();
-            string _version = System.Windows.Application.ResourceAssembly.GetName().Version.ToString();
-            _version = _version.Substring(0, _version.LastIndexOf("."));
-            SftUpdateWin win = new SftUpdateWin(_version, appId, configUrl, 0, GetNeedLoadResName());
-            var win1 = win.ShowDialog();
+            string version = System.Windows.Application.ResourceAssembly.GetName().Version.ToString();
+            version = version.Substring(0, version.LastIndexOf("."));
+            SftUpdateWin win = new SftUpdateWin(version, appId, configUrl, 0, GetNeedLoadResName());
             // A true dialog result ends the process here, before the main window is ever created.
-            if (win1 == true)
+            if (win.ShowDialog() == true)
                 Environment.Exit(0);
         }
         catch (Exception ex)
@@ -180,11 +179,11 @@ public partial class App : Application
 
     private string GetNeedLoadResName()
     {
-        string _userSpace = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Tuya\DRALATRA\DebugHelper.xml";
+        string confFile = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Tuya\DRALATRA\DebugHelper.xml";
         // Returns null when the settings file is missing or cannot be read; English selects
         // en-us.xaml, and any other language selects zh-cn.xaml.
-        if (!System.IO.File.Exists(_userSpace)) return null;
-        var config = Function.ReadConfig<ConfigDataModel>(_userSpace);
+        if (!System.IO.File.Exists(confFile)) return null;
+        var config = Function.ReadConfig<ConfigDataModel>(confFile);
         if (config == null) return null;
         return config.Language == Calrebex.Debugging.Common.Enum.LanguageType.En_us ? "en-us.xaml" : "zh-cn.xaml";
     }

@@ -108,14 +108,13 @@ namespace SyteMex
             {
                 string appId = System.Configuration.ConfigurationManager.AppSettings["sftIdentity"].ToString();
                 string configUrl = System.Configuration.ConfigurationManager.AppSettings["loginUrl"].ToString();
-                string _version = System.Windows.Application.ResourceAssembly.GetName().Version.ToString();
-                _version = _version.Substring(0, _version.LastIndexOf("."));
+                string version = System.Windows.Application.ResourceAssembly.GetName().Version.ToString();
+                version = version.Substring(0, version.LastIndexOf("."));
                 // Here the language comes from the loaded configuration rather than the settings
                 // file read at startup.
                 string lg = GlobalParas.CurrentConf.Language == LanguageType.En_us ? "en-us.xaml" : "zh-cn.xaml";
-                SftUpdateWin win = new SftUpdateWin(_version, appId, configUrl, 0, lg);
-                var win1 = win.ShowDialog();
-                if (win1 == true)
+                SftUpdateWin win = new SftUpdateWin(version, appId, configUrl, 0, lg);
+                if (win.ShowDialog() == true)
                     Close();
             }
             catch (Exception ex)

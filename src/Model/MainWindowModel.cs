@@ -57,16 +57,16 @@ namespace SyteMex.Model
         {
             get
             {
-                return _TitleVersion;
+                return _titleVersion;
             }
 
             set
             {
-                _TitleVersion = value;
+                _titleVersion = value;
                 RaisePropertyChanged(() => TitleVersion);
             }
         }
 
-        private string _TitleVersion;
+        private string _titleVersion;
     }
 }

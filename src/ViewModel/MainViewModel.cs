@@ -46,7 +46,7 @@ namespace SyteMex.ViewModel
                 InitPageDict();
 
                 InitMaxShowNum();
-                _mainModel = new Model.MainWindowModel();
+                _mainModel = new MainWindowModel();
                 _mainModel.IotUrl = FileHelp.GetAppSetting("iotUrl");
                 Create();
                 SetResource();
